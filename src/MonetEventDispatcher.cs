@@ -4,6 +4,7 @@ using MonetData.Event;
 using System.Windows;
 
 using MonetData.ObjectProperty.Base;
+using MonetEngine.EngineInterfaces;
 
 namespace MonetEngine
 {

@@ -2,14 +2,10 @@ using System.Windows;
 using System.Security;
 using MonetData.ObjectProperty.ElementProperty;
 using System;
-using MonetData.ObjectProperty;
-using Welridex.Utils;
 using System.Windows.Controls;
 using MonetData.Enum;
 using MonetData.Struct;
-using MonetData.ParsedValue;
 using Welridex;
-using MonetProperty.ColorStructures;
 using EngineInterop;
 using MonetData;
 

@@ -2,9 +2,8 @@ using System;
 using System.Collections.Generic;
 using MonetData.Enum;
 using MonetData.Struct;
-using MonetData.ObjectProperty;
-using MonetData.ObjectProperty.TextProperty;
 using MonetEngine.EngineInterop;
+using EngineInterop;
 using System.Windows.Controls;
 
 namespace MonetEngine.Controller

@@ -1,0 +1,4 @@
+namespace MonetData.SpellCheck
+{
+    public interface ISpellCheckUI { }
+}

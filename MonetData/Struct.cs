@@ -1,0 +1,41 @@
+namespace MonetData
+{
+    public class Monet_export_format_info { }
+}
+
+namespace MonetData.Struct
+{
+    public class AEXLAXLocation { }
+    public class BlankLayoutInfo { }
+    public class BodyTextLinkInfo { }
+    public class CanvasDimensions { }
+    public class FaceDimensions { }
+    public class FaceNavigation { }
+    public class CustomColorSurfaceDesc { }
+    public class CustomSpecialEffectDesc { }
+    public class CustomSpecialEffectVarDesc { }
+    public class DuplexAnimationInfo { }
+    public class EnvelopeAnimationInfo { }
+    public class EcardData
+    {
+        public enum MovieTimingEnum { }
+    }
+    public class EnvelopePrintSetting { }
+    public class LabelPrintSetting { }
+    public class PostCardPrintSetting { }
+    public class StickerPrintSetting { }
+    public class PrinterSetting { }
+    public class PrintDialogSetting { }
+    public class PrinterInfo { }
+    public class PrintOrientationDesc { }
+    public class PrintPaperSizeDesc { }
+    public class PrintPaperSourceDesc { }
+    public class PaperStockInfo { }
+    public class MailMergeTag { }
+    public class LayerDesc { }
+    public class SelectedObject { }
+    public class ShapeEffectDesc2D { }
+    public class ShapeEffectDesc3D { }
+    public class ShapeFrameDesc { }
+    public class ShapeOutlineThicknessDesc { }
+}
