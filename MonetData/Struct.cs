@@ -9,7 +9,11 @@ namespace MonetData.Struct
     public class BlankLayoutInfo { }
     public class BodyTextLinkInfo { }
     public class CanvasDimensions { }
-    public class FaceDimensions { }
+    public class FaceDimensions
+    {
+        public int ItemsAcross { get; set; }
+        public int ItemsDown { get; set; }
+    }
     public class FaceNavigation { }
     public class CustomColorSurfaceDesc { }
     public class CustomSpecialEffectDesc { }
@@ -18,7 +22,7 @@ namespace MonetData.Struct
     public class EnvelopeAnimationInfo { }
     public class EcardData
     {
-        public enum MovieTimingEnum { }
+        public enum MovieTimingEnum { Slow, Medium, Fast }
     }
     public class EnvelopePrintSetting { }
     public class LabelPrintSetting { }
