@@ -1,7 +1,13 @@
-// Stand-in for the native engine's interop assembly: a plain replacement that lets the project's code run.
+// Stand-in for the native engine's document preview: behaves as the print preview stand-in.
+using EngineInterop;
+
 namespace MonetEngine.EngineInterop
 {
-    public class MonetDocumentPreviewInerop
+    public class MonetDocumentPreviewInerop : MonetPrintPreviewInterop
     {
+        public MonetDocumentPreviewInerop(MonetViewInterop view)
+            : base(view)
+        {
+        }
     }
 }

@@ -1,7 +1,115 @@
-// Stand-in for the native engine's interop assembly: a plain replacement that lets the project's code run.
+// Stand-in for the native engine's photo-frame preview: the element a MonetPhotoFramePreview shows; it keeps the document, the acquired photo file and the scale.
+using System;
+using System.IO;
+using System.Windows;
+using EngineInterop;
+
 namespace MonetEngine.EngineInterop
 {
-    public class PhotoFramePreviewInterop
+    public class PhotoFramePreviewInterop : FrameworkElement, IDisposable
     {
+        private MonetDocumentInterop _document;
+        private string _photoFile;
+        private double _photoScale = 1.0;
+
+        public PhotoFramePreviewInterop(MonetDocumentInterop document)
+        {
+            _document = document;
+        }
+
+        public bool IsPhotoValid()
+        {
+            return _photoFile != null;
+        }
+
+        /// <summary>
+        /// There is no rendering here, so the result is the acquired photo file, copied as it is.
+        /// </summary>
+        public bool SaveResult(string fileName)
+        {
+            return SavePhoto(fileName);
+        }
+
+        public bool SavePhoto(string fileName)
+        {
+            if (_photoFile == null)
+                return false;
+            File.Copy(_photoFile, fileName, true);
+            return true;
+        }
+
+        /// <summary>
+        /// No scanner is reached here, so no photo is acquired.
+        /// </summary>
+        public void AcquireImageFromTwain()
+        {
+        }
+
+        public void AcquireImageFromFile(string fileName)
+        {
+            _photoFile = fileName;
+        }
+
+        /// <summary>
+        /// The clipboard holds nothing here, so no photo is acquired.
+        /// </summary>
+        public void AcquireImageFromClipboard()
+        {
+        }
+
+        public void SetPhotoScale(double fPhotoScale)
+        {
+            _photoScale = fPhotoScale;
+        }
+
+        public void GrowImage()
+        {
+        }
+
+        public void ShrinkImage()
+        {
+        }
+
+        public void MoveUp()
+        {
+        }
+
+        public void MoveLeft()
+        {
+        }
+
+        public void MoveRight()
+        {
+        }
+
+        public void MoveDown()
+        {
+        }
+
+        public void RotateCCWSmall()
+        {
+        }
+
+        public void RotateCCWLarge()
+        {
+        }
+
+        public void RotateCWSmall()
+        {
+        }
+
+        public void RotateCWLarge()
+        {
+        }
+
+        public void PhotoLab()
+        {
+        }
+
+        public void Dispose()
+        {
+            _document = null;
+            _photoFile = null;
+        }
     }
 }
