@@ -1,7 +1,24 @@
-// Stand-in for the native engine's interop assembly: a plain replacement that lets the project's code run.
+// Stand-in for the native engine's start-up: it keeps the start arguments and always succeeds.
 namespace MonetEngine.EngineInterop
 {
     public class MonetEngineInterop
     {
+        internal static bool IsHallmark;
+        internal static string RegRoot;
+        internal static string CompanyName;
+        internal static string ApplicationName;
+        internal static bool EnableErrorLog;
+        internal static bool HighQualityButSlowPrint;
+
+        public static bool InitializeMonet(bool isHallmark, string regRoot, string companyName, string applicationName, bool enableErrorLog, bool bHighQualityButSlowPrint)
+        {
+            IsHallmark = isHallmark;
+            RegRoot = regRoot;
+            CompanyName = companyName;
+            ApplicationName = applicationName;
+            EnableErrorLog = enableErrorLog;
+            HighQualityButSlowPrint = bHighQualityButSlowPrint;
+            return true;
+        }
     }
 }
