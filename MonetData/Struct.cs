@@ -34,7 +34,10 @@ namespace MonetData.Struct
     public class PrintOrientationDesc { }
     public class PrintPaperSizeDesc { }
     public class PrintPaperSourceDesc { }
-    public class PaperStockInfo { }
+    public class PaperStockInfo
+    {
+        public string PartNo { get; set; }
+    }
     public class MailMergeTag { }
     public class LayerDesc { }
     public class SelectedObject { }
