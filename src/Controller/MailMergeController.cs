@@ -95,7 +95,7 @@ namespace MonetEngine.Controller
         {
             return MailMergeControllerInterop.IsValidTextFile(sourceFile);
         }
-        static bool IsClipboardSourceValid()
+        public static bool IsClipboardSourceValid()
         {
             return MailMergeControllerInterop.IsClipboardSourceValid();
         }

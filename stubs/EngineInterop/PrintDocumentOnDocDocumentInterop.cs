@@ -1,7 +1,27 @@
-// Stand-in for the native engine's interop assembly: a plain replacement that lets the project's code run.
+// Stand-in for the native engine's print document that prints a prepared print-side document.
 namespace EngineInterop
 {
     public class PrintDocumentOnDocDocumentInterop
     {
+        private MonetDocDocumentInterop _document;
+
+        public PrintDocumentOnDocDocumentInterop(MonetDocumentInterop document)
+        {
+        }
+
+        public bool DoubleSidePrint { get; set; }
+
+        public void SetDocument(MonetDocDocumentInterop document)
+        {
+            _document = document;
+        }
+
+        public void SavePrintSetting()
+        {
+        }
+
+        public void Dispose()
+        {
+        }
     }
 }
