@@ -28,17 +28,39 @@ namespace MonetData.Struct
     public class LabelPrintSetting { }
     public class PostCardPrintSetting { }
     public class StickerPrintSetting { }
-    public class PrinterSetting { }
+    public class PrinterSetting
+    {
+        public string PrinterName { get; set; }
+        public int MediaType { get; set; }
+        public short EpsonPrinterQuality { get; set; }
+    }
     public class PrintDialogSetting { }
-    public class PrinterInfo { }
-    public class PrintOrientationDesc { }
-    public class PrintPaperSizeDesc { }
-    public class PrintPaperSourceDesc { }
+    public class PrinterInfo
+    {
+        public string PrinterName { get; set; }
+    }
+    public class PrintOrientationDesc
+    {
+        public string Name { get; set; }
+    }
+    public class PrintPaperSizeDesc
+    {
+        public string Name { get; set; }
+        public double Width { get; set; }
+        public double Height { get; set; }
+    }
+    public class PrintPaperSourceDesc
+    {
+        public string Name { get; set; }
+    }
     public class PaperStockInfo
     {
         public string PartNo { get; set; }
     }
-    public class MailMergeTag { }
+    public class MailMergeTag
+    {
+        public string FieldName { get; set; }
+    }
     public class LayerDesc { }
     public class SelectedObject { }
     public class ShapeEffectDesc2D { }

@@ -95,7 +95,7 @@ namespace MonetEngine.Controller
         {
             return MailMergeControllerInterop.IsValidTextFile(sourceFile);
         }
-        public static bool IsClipboardSourceValid()
+        static bool IsClipboardSourceValid()
         {
             return MailMergeControllerInterop.IsClipboardSourceValid();
         }
