@@ -3,16 +3,16 @@ namespace MonetEngine.EngineInterop
 {
     public class MonetEngineInterop
     {
-        internal static bool IsHallmark;
+        internal static bool VendorEdition;
         internal static string RegRoot;
         internal static string CompanyName;
         internal static string ApplicationName;
         internal static bool EnableErrorLog;
         internal static bool HighQualityButSlowPrint;
 
-        public static bool InitializeMonet(bool isHallmark, string regRoot, string companyName, string applicationName, bool enableErrorLog, bool bHighQualityButSlowPrint)
+        public static bool InitializeMonet(bool vendorEdition, string regRoot, string companyName, string applicationName, bool enableErrorLog, bool bHighQualityButSlowPrint)
         {
-            IsHallmark = isHallmark;
+            VendorEdition = vendorEdition;
             RegRoot = regRoot;
             CompanyName = companyName;
             ApplicationName = applicationName;

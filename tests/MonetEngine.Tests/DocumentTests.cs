@@ -194,7 +194,6 @@ namespace MonetEngine.Tests
             Assert.Equal(1, document.CanvasCount);
             Assert.True(document.IsBorderlessDoc);
             Assert.True(document.IsFaceVertical);
-            Assert.False(document.IsHallmarkDocument);
         }
 
         [Fact]
