@@ -54,13 +54,7 @@ namespace EngineInterop
 
         private static DocumentPrintSettings Settings(MonetDocumentInterop document)
         {
-            DocumentPrintSettings settings;
-            if (!s_documentSettings.TryGetValue(document, out settings))
-            {
-                settings = new DocumentPrintSettings();
-                s_documentSettings[document] = settings;
-            }
-            return settings;
+            return Stored(s_documentSettings, document);
         }
 
         // A setter marks the document's print settings dirty.
@@ -71,7 +65,7 @@ namespace EngineInterop
             return settings;
         }
 
-        // The per-document print settings below are handed out as stored, created on first use.
+        // Per-document settings are created on first use and handed out as stored.
         private static T Stored<T>(Dictionary<MonetDocumentInterop, T> store, MonetDocumentInterop document) where T : new()
         {
             T setting;
