@@ -1,10 +1,8 @@
 // Stand-in for the native engine's editing view: a plain WPF element that keeps the view's settings and hands out its controllers.
 using System.Collections.Generic;
 using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Interop;
-using System.Windows.Media;
 using MonetData.Enum;
 using MonetData.ObjectProperty.Base;
 using MonetData.Struct;
@@ -12,7 +10,7 @@ using MonetEngine.EngineInterfaces;
 
 namespace EngineInterop
 {
-    public class MonetViewInterop : Border, IKeyboardInputSink
+    public class MonetViewInterop : BackgroundElement, IKeyboardInputSink
     {
         public delegate void RawViewCreatedEventHandler();
 
@@ -175,31 +173,6 @@ namespace EngineInterop
         public void ScrollViewport(int dx, int dy)
         {
             _scrollPos.Offset(dx, dy);
-        }
-        #endregion
-
-        #region Background
-        public void SetBackgroundColor(uint color)
-        {
-            Background = new SolidColorBrush(ColorFromValue(color));
-        }
-
-        public void SetBackgroundLinearGradient(uint colorStart, uint colorEnd, bool bVertical)
-        {
-            Background = new LinearGradientBrush(ColorFromValue(colorStart), ColorFromValue(colorEnd), bVertical ? 90 : 0);
-        }
-
-        public void SetBackgroundRadialGradient(uint colorStart, uint colorEnd)
-        {
-            Background = new RadialGradientBrush(ColorFromValue(colorStart), ColorFromValue(colorEnd));
-        }
-
-        /// <summary>
-        /// The value is 0x00BBGGRR, red in the low byte.
-        /// </summary>
-        private static Color ColorFromValue(uint value)
-        {
-            return Color.FromRgb((byte)(value & 0xFF), (byte)((value >> 8) & 0xFF), (byte)((value >> 16) & 0xFF));
         }
         #endregion
 
