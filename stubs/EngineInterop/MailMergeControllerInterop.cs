@@ -22,12 +22,7 @@ namespace MonetEngine.EngineInterop
         private static List<int> s_recordsSelection = new List<int>();
 
         private readonly List<string> _fields = new List<string>();
-        private readonly Dictionary<bool, string> _sourceAddressText = new Dictionary<bool, string>();
         private readonly Dictionary<bool, string> _destinationAddressText = new Dictionary<bool, string>();
-        private readonly Dictionary<bool, string> _sourceAddressFont = new Dictionary<bool, string>();
-        private readonly Dictionary<bool, string> _destinationAddressFont = new Dictionary<bool, string>();
-        private readonly Dictionary<bool, int> _sourceAddressPointSize = new Dictionary<bool, int>();
-        private readonly Dictionary<bool, int> _destinationAddressPointSize = new Dictionary<bool, int>();
 
         // Rows of the UTF-8 text file: the first line holds the field names, each further line a record.
         // Empty for any other source or an invalid file.
@@ -297,7 +292,6 @@ namespace MonetEngine.EngineInterop
 
         public bool HcsSetSourceAddressText(bool printDoc, string address)
         {
-            _sourceAddressText[printDoc] = address;
             return true;
         }
 
@@ -309,25 +303,21 @@ namespace MonetEngine.EngineInterop
 
         public bool HcsSetDestinationAddressFont(bool printDoc, string fontName)
         {
-            _destinationAddressFont[printDoc] = fontName;
             return true;
         }
 
         public bool HcsSetSourceAddressFont(bool printDoc, string fontName)
         {
-            _sourceAddressFont[printDoc] = fontName;
             return true;
         }
 
         public bool HcsSetDestinationAddressPointSize(bool printDoc, int fontSize)
         {
-            _destinationAddressPointSize[printDoc] = fontSize;
             return true;
         }
 
         public bool HcsSetSourceAddressPointSize(bool printDoc, int fontSize)
         {
-            _sourceAddressPointSize[printDoc] = fontSize;
             return true;
         }
 
