@@ -35,24 +35,10 @@ namespace MonetData.Struct
         public short EpsonPrinterQuality { get; set; }
     }
     public class PrintDialogSetting { }
-    public class PrinterInfo
-    {
-        public string PrinterName { get; set; }
-    }
-    public class PrintOrientationDesc
-    {
-        public string Name { get; set; }
-    }
-    public class PrintPaperSizeDesc
-    {
-        public string Name { get; set; }
-        public double Width { get; set; }
-        public double Height { get; set; }
-    }
-    public class PrintPaperSourceDesc
-    {
-        public string Name { get; set; }
-    }
+    public class PrinterInfo { }
+    public class PrintOrientationDesc { }
+    public class PrintPaperSizeDesc { }
+    public class PrintPaperSourceDesc { }
     public class PaperStockInfo
     {
         public string PartNo { get; set; }

@@ -2,6 +2,7 @@ using System.Windows;
 using System.Security;
 using MonetData.ObjectProperty.ElementProperty;
 using System;
+using MonetData.ObjectProperty;
 using System.Windows.Controls;
 using MonetData.Enum;
 using MonetData.Struct;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using MonetData.Enum;
 using MonetData.Struct;
+using MonetData.ObjectProperty;
 using MonetEngine.EngineInterop;
 using EngineInterop;
 using System.Windows.Controls;

@@ -17,9 +17,9 @@ namespace MonetEngine.EngineInterop
         private const string TagStart = "<<";
         private const string TagEnd = ">>";
 
-        private static MailMergeSource s_sourceMode;
-        private static string s_sourceTextFileName;
-        private static List<int> s_recordsSelection = new List<int>();
+        private static MailMergeSource _sourceMode;
+        private static string _sourceTextFileName;
+        private static List<int> _recordsSelection = new List<int>();
 
         private readonly List<string> _fields = new List<string>();
         private readonly Dictionary<bool, string> _destinationAddressText = new Dictionary<bool, string>();
@@ -29,9 +29,9 @@ namespace MonetEngine.EngineInterop
         private static List<string[]> ReadRows(MailMergeSource source)
         {
             List<string[]> rows = new List<string[]>();
-            if (source == MailMergeSource.TextFile && IsValidTextFile(s_sourceTextFileName))
+            if (source == MailMergeSource.TextFile && IsValidTextFile(_sourceTextFileName))
             {
-                foreach (string line in File.ReadLines(s_sourceTextFileName, Encoding.UTF8))
+                foreach (string line in File.ReadLines(_sourceTextFileName, Encoding.UTF8))
                 {
                     rows.Add(line.Split('\t'));
                 }
@@ -52,23 +52,23 @@ namespace MonetEngine.EngineInterop
 
         public static MailMergeSource GetDataSourceMode()
         {
-            return s_sourceMode;
+            return _sourceMode;
         }
 
         public static bool SetDataSourceMode(MailMergeSource source)
         {
-            s_sourceMode = source;
+            _sourceMode = source;
             return true;
         }
 
         public static string GetSourceTextFileName()
         {
-            return s_sourceTextFileName;
+            return _sourceTextFileName;
         }
 
         public static bool SetSourceTextFileName(string sourceFile)
         {
-            s_sourceTextFileName = sourceFile;
+            _sourceTextFileName = sourceFile;
             return true;
         }
 
@@ -179,12 +179,12 @@ namespace MonetEngine.EngineInterop
 
         public static List<int> HcsGetRecordsSelection()
         {
-            return s_recordsSelection;
+            return _recordsSelection;
         }
 
         public static void HcsSetRecordsSelect(List<int> recordIdList)
         {
-            s_recordsSelection = new List<int>(recordIdList);
+            _recordsSelection = new List<int>(recordIdList);
         }
 
         /// <summary>
@@ -193,7 +193,7 @@ namespace MonetEngine.EngineInterop
         /// </summary>
         public static string HcsReplaceTags(string strIn, int nRecord, bool bRTF)
         {
-            List<string[]> rows = ReadRows(s_sourceMode);
+            List<string[]> rows = ReadRows(_sourceMode);
             if (rows.Count == 0)
                 return strIn;
             string result = strIn;

@@ -1,18 +1,14 @@
-// Stand-in for the native engine's print-side document: it only keeps the document it was made from.
+// Stand-in for the native engine's print-side document: it holds nothing.
 namespace EngineInterop
 {
     public class MonetDocDocumentInterop
     {
         public MonetDocDocumentInterop(MonetDocumentInterop source)
         {
-            Source = source;
         }
-
-        internal MonetDocumentInterop Source { get; private set; }
 
         public void Dispose()
         {
-            Source = null;
         }
     }
 }

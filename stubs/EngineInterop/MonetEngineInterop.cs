@@ -1,24 +1,11 @@
-// Stand-in for the native engine's start-up: it keeps the start arguments and always succeeds.
+// Stand-in for the native engine's start-up: it always succeeds, and the last start argument is the starting value of the high-quality print flag.
 namespace MonetEngine.EngineInterop
 {
     public class MonetEngineInterop
     {
-        internal static bool VendorEdition;
-        internal static string RegRoot;
-        internal static string CompanyName;
-        internal static string ApplicationName;
-        internal static bool EnableErrorLog;
-        internal static bool HighQualityButSlowPrint;
-
         public static bool InitializeMonet(bool vendorEdition, string regRoot, string companyName, string applicationName, bool enableErrorLog, bool bHighQualityButSlowPrint)
         {
-            VendorEdition = vendorEdition;
-            RegRoot = regRoot;
-            CompanyName = companyName;
-            ApplicationName = applicationName;
-            EnableErrorLog = enableErrorLog;
-            HighQualityButSlowPrint = bHighQualityButSlowPrint;
-            return true;
+            return global::EngineInterop.PrinterControllerInterop.SetHighQualityPrintFlag(bHighQualityButSlowPrint);
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the native engine's document preview: the element a MonetPreviewView shows, holding the document and the preview's own feature controllers.
+// Stand-in for the native engine's document preview: the element a MonetPreviewView shows, holding the preview's own feature controllers.
 using System;
 using EngineInterop;
 using MonetData.Enum;
@@ -7,13 +7,8 @@ namespace MonetEngine.EngineInterop
 {
     public class MonetPreviewInterop : BackgroundElement, IDisposable
     {
-        private MonetDocumentInterop _document;
-        private PreviewType _previewType;
-
         public MonetPreviewInterop(MonetDocumentInterop document, PreviewType type)
         {
-            _document = document;
-            _previewType = type;
             CalendarController = new CalendarControllerInterop();
             ColorEffectController = new ColorEffectControllerInterop();
             CustomizeColorController = new CustomizeColorControllerInterop();
@@ -35,7 +30,6 @@ namespace MonetEngine.EngineInterop
 
         public void Dispose()
         {
-            _document = null;
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the native engine's print preview: the element a MonetPrintPreview shows; it holds the view and pages through a single page.
+// Stand-in for the native engine's print preview: the element a MonetPrintPreview shows; it pages through a single page.
 using EngineInterop;
 
 namespace MonetEngine.EngineInterop
@@ -7,12 +7,10 @@ namespace MonetEngine.EngineInterop
     {
         private const int PageCount = 1;
 
-        private MonetViewInterop _view;
         private int _page;
 
         public MonetPrintPreviewInterop(MonetViewInterop view)
         {
-            _view = view;
         }
 
         public void Invalidate()
@@ -49,7 +47,6 @@ namespace MonetEngine.EngineInterop
 
         public void ReleasePreview()
         {
-            _view = null;
         }
 
         public void ClosePreviewView()

@@ -1,4 +1,4 @@
-// Stand-in for the native engine's photo-frame preview: the element a MonetPhotoFramePreview shows; it keeps the document, the acquired photo file and the scale.
+// Stand-in for the native engine's photo-frame preview: the element a MonetPhotoFramePreview shows; it keeps the acquired photo file.
 using System;
 using System.IO;
 using System.Windows;
@@ -8,13 +8,10 @@ namespace MonetEngine.EngineInterop
 {
     public class PhotoFramePreviewInterop : FrameworkElement, IDisposable
     {
-        private MonetDocumentInterop _document;
         private string _photoFile;
-        private double _photoScale = 1.0;
 
         public PhotoFramePreviewInterop(MonetDocumentInterop document)
         {
-            _document = document;
         }
 
         public bool IsPhotoValid()
@@ -59,7 +56,6 @@ namespace MonetEngine.EngineInterop
 
         public void SetPhotoScale(double fPhotoScale)
         {
-            _photoScale = fPhotoScale;
         }
 
         public void GrowImage()
@@ -108,7 +104,6 @@ namespace MonetEngine.EngineInterop
 
         public void Dispose()
         {
-            _document = null;
             _photoFile = null;
         }
     }

@@ -3,8 +3,6 @@ namespace EngineInterop
 {
     public class PrintDocumentOnDocDocumentInterop
     {
-        private MonetDocDocumentInterop _document;
-
         public PrintDocumentOnDocDocumentInterop(MonetDocumentInterop document)
         {
         }
@@ -13,7 +11,6 @@ namespace EngineInterop
 
         public void SetDocument(MonetDocDocumentInterop document)
         {
-            _document = document;
         }
 
         public void SavePrintSetting()

@@ -17,7 +17,6 @@ namespace EngineInterop
         private const string PaperSourceName = "Automatic";
         private const int PlainPaperMediaType = 1;
         private const string PlainPaperMediaTypeName = "Plain Paper";
-        private const string OrientationName = "Portrait";
 
         private class DocumentPrintSettings
         {
@@ -37,24 +36,24 @@ namespace EngineInterop
             public bool Dirty;
         }
 
-        private static readonly Dictionary<MonetDocumentInterop, DocumentPrintSettings> s_documentSettings =
+        private static readonly Dictionary<MonetDocumentInterop, DocumentPrintSettings> _documentSettings =
             new Dictionary<MonetDocumentInterop, DocumentPrintSettings>();
-        private static readonly Dictionary<MonetDocumentInterop, PrintDialogSetting> s_dialogSettings =
+        private static readonly Dictionary<MonetDocumentInterop, PrintDialogSetting> _dialogSettings =
             new Dictionary<MonetDocumentInterop, PrintDialogSetting>();
-        private static readonly Dictionary<MonetDocumentInterop, LabelPrintSetting> s_labelSettings =
+        private static readonly Dictionary<MonetDocumentInterop, LabelPrintSetting> _labelSettings =
             new Dictionary<MonetDocumentInterop, LabelPrintSetting>();
-        private static readonly Dictionary<MonetDocumentInterop, EnvelopePrintSetting> s_envelopeSettings =
+        private static readonly Dictionary<MonetDocumentInterop, EnvelopePrintSetting> _envelopeSettings =
             new Dictionary<MonetDocumentInterop, EnvelopePrintSetting>();
-        private static readonly Dictionary<MonetDocumentInterop, PostCardPrintSetting> s_postCardSettings =
+        private static readonly Dictionary<MonetDocumentInterop, PostCardPrintSetting> _postCardSettings =
             new Dictionary<MonetDocumentInterop, PostCardPrintSetting>();
-        private static readonly Dictionary<MonetDocumentInterop, StickerPrintSetting> s_stickerSettings =
+        private static readonly Dictionary<MonetDocumentInterop, StickerPrintSetting> _stickerSettings =
             new Dictionary<MonetDocumentInterop, StickerPrintSetting>();
-        private static readonly Dictionary<string, PrinterSetting> s_printerSettings = new Dictionary<string, PrinterSetting>();
-        private static bool s_highQualityPrint;
+        private static readonly Dictionary<string, PrinterSetting> _printerSettings = new Dictionary<string, PrinterSetting>();
+        private static bool _highQualityPrint;
 
         private static DocumentPrintSettings Settings(MonetDocumentInterop document)
         {
-            return Stored(s_documentSettings, document);
+            return Stored(_documentSettings, document);
         }
 
         // A setter marks the document's print settings dirty.
@@ -353,7 +352,7 @@ namespace EngineInterop
 
         public static bool GetPrinterInfo(String printerName, ref PrinterInfo printInfo)
         {
-            printInfo = new PrinterInfo { PrinterName = printerName };
+            printInfo = new PrinterInfo();
             return true;
         }
 
@@ -370,46 +369,50 @@ namespace EngineInterop
 
         public static bool GetPrintPaperSizeDesc(String printerName, ref List<PrintPaperSizeDesc> listPaperSize)
         {
-            listPaperSize = new List<PrintPaperSizeDesc>
-            {
-                new PrintPaperSizeDesc { Name = PaperName, Width = PaperWidth, Height = PaperHeight }
-            };
+            listPaperSize = new List<PrintPaperSizeDesc> { new PrintPaperSizeDesc() };
             return true;
         }
 
         public static bool GetPrintPaperSourceDesc(String printerName, ref List<PrintPaperSourceDesc> listPaperSource)
         {
-            listPaperSource = new List<PrintPaperSourceDesc> { new PrintPaperSourceDesc { Name = PaperSourceName } };
+            listPaperSource = new List<PrintPaperSourceDesc> { new PrintPaperSourceDesc() };
             return true;
         }
 
         public static bool GetPrintOrientationDesc(String printerName, ref List<PrintOrientationDesc> listOrientation)
         {
-            listOrientation = new List<PrintOrientationDesc> { new PrintOrientationDesc { Name = OrientationName } };
+            listOrientation = new List<PrintOrientationDesc> { new PrintOrientationDesc() };
             return true;
         }
 
         public static bool SetPrintDialogSetting(MonetDocumentInterop document, PrintDialogSetting setting)
         {
-            s_dialogSettings[document] = setting;
+            _dialogSettings[document] = setting;
             return true;
         }
 
         public static bool GetPrintDialogSetting(MonetDocumentInterop document, ref PrintDialogSetting setting)
         {
-            s_dialogSettings.TryGetValue(document, out setting);
+            _dialogSettings.TryGetValue(document, out setting);
             return true;
         }
 
         public static bool SetPrinterSetting(PrinterSetting prtSetting)
         {
-            s_printerSettings[prtSetting.PrinterName] = prtSetting;
+            _printerSettings[prtSetting.PrinterName] = prtSetting;
             return true;
         }
 
         public static bool GetPrinterSetting(String printerName, ref PrinterSetting setting)
         {
-            s_printerSettings.TryGetValue(printerName, out setting);
+            if (printerName != StandInPrinterName)
+            {
+                return false;
+            }
+            if (!_printerSettings.TryGetValue(printerName, out setting))
+            {
+                setting = new PrinterSetting { PrinterName = printerName };
+            }
             return true;
         }
 
@@ -472,22 +475,22 @@ namespace EngineInterop
 
         public static LabelPrintSetting ZenmezoGetLabelPrintSetting(MonetDocumentInterop document)
         {
-            return Stored(s_labelSettings, document);
+            return Stored(_labelSettings, document);
         }
 
         public static EnvelopePrintSetting ZenmezoGetEnvelopePrintSetting(MonetDocumentInterop document)
         {
-            return Stored(s_envelopeSettings, document);
+            return Stored(_envelopeSettings, document);
         }
 
         public static PostCardPrintSetting ZenmezoGetPostCardPrintSetting(MonetDocumentInterop document)
         {
-            return Stored(s_postCardSettings, document);
+            return Stored(_postCardSettings, document);
         }
 
         public static StickerPrintSetting ZenmezoGetStickerPrintSetting(MonetDocumentInterop document)
         {
-            return Stored(s_stickerSettings, document);
+            return Stored(_stickerSettings, document);
         }
 
         public static MonetDocDocumentInterop ZenmezoPrepareForBlankLayoutPrint(MonetViewInterop view, PrinterSetting printerSetting,
@@ -515,12 +518,12 @@ namespace EngineInterop
 
         public static Boolean GetHighQualityPrintFlag()
         {
-            return s_highQualityPrint;
+            return _highQualityPrint;
         }
 
         public static Boolean SetHighQualityPrintFlag(Boolean bHighQuality)
         {
-            s_highQualityPrint = bHighQuality;
+            _highQualityPrint = bHighQuality;
             return true;
         }
     }

@@ -7,8 +7,8 @@ namespace MonetEngine.EngineInterop
 {
     public class UserPreferenceControllerInterop
     {
-        private static readonly Dictionary<(string, string), int> s_profileIntegers = new Dictionary<(string, string), int>();
-        private static readonly Dictionary<string, string> s_defaultLayouts = new Dictionary<string, string>();
+        private static readonly Dictionary<(string, string), int> _profileIntegers = new Dictionary<(string, string), int>();
+        private static readonly Dictionary<string, string> _defaultLayouts = new Dictionary<string, string>();
 
         public bool RulersVisible { get; set; }
         public bool SnapToGuides { get; set; }
@@ -55,7 +55,7 @@ namespace MonetEngine.EngineInterop
 
         public static Dictionary<string, string> DefaultLayoutDictionary
         {
-            get { return s_defaultLayouts; }
+            get { return _defaultLayouts; }
         }
 
         public static bool ApplicationDesignerMode
@@ -75,14 +75,14 @@ namespace MonetEngine.EngineInterop
 
         public static bool SetProfileInteger(string key, string subKey, int value)
         {
-            s_profileIntegers[(key, subKey)] = value;
+            _profileIntegers[(key, subKey)] = value;
             return true;
         }
 
         public static int GetProfileInteger(string key, string subKey)
         {
             int value;
-            s_profileIntegers.TryGetValue((key, subKey), out value);
+            _profileIntegers.TryGetValue((key, subKey), out value);
             return value;
         }
     }

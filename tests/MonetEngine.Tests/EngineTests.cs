@@ -8,7 +8,8 @@ namespace MonetEngine.Tests
         [Fact]
         public void InitializeStartsTheEngineAndPausesGateCommands()
         {
-            Assert.True(MonetEngine.Initialize(false, "Software", "Company", "Application", false, false));
+            Assert.True(MonetEngine.Initialize(false, "Software", "Company", "Application", false, true));
+            Assert.True(Controller.PrinterController.GetHighQualityPrintFlag());
 
             Assert.False(MonetEngine.AllCommandsPaused);
             MonetEngine.PauseAllCommands();

@@ -68,12 +68,16 @@ namespace MonetEngine.Tests
             Assert.True(PrinterController.GetInstalledPrinterList(ref printers));
             Assert.Contains(printerName, printers);
 
-            Assert.True(PrinterController.SetPrinterSetting(new PrinterSetting { PrinterName = printerName, MediaType = 3 }));
             PrinterSetting setting = null;
             int mediaType = 0;
             Assert.True(PrinterController.GetPrinterSetting(printerName, ref setting));
+            Assert.True(PrinterController.SetPrinterSettingMediaType(ref setting, 3));
+            Assert.True(PrinterController.SetPrinterSetting(setting));
+            setting = null;
+            Assert.True(PrinterController.GetPrinterSetting(printerName, ref setting));
             Assert.True(PrinterController.GetPrinterSettingMediaType(ref setting, ref mediaType));
             Assert.Equal(3, mediaType);
+            Assert.False(PrinterController.GetPrinterSetting("No Such Printer", ref setting));
 
             Assert.True(PrinterController.SetHighQualityPrintFlag(true));
             Assert.True(PrinterController.GetHighQualityPrintFlag());
