@@ -46,8 +46,8 @@ namespace MonetEngine
                 // and [0] is the whole character.
                 keys[0] = new SpecialKeystrokeDesc(Char.ConvertFromUtf32(0x2014)[0], "Em Dash");
                 keys[1] = new SpecialKeystrokeDesc(Char.ConvertFromUtf32(0x2013)[0], "En Dash");
-                keys[2] = new SpecialKeystrokeDesc(Char.ConvertFromUtf32(0xAD)[0], "Nonbreaking Hyphen");
-                keys[3] = new SpecialKeystrokeDesc(Char.ConvertFromUtf32(0xAC)[0], "Optional Hyphen");
+                keys[2] = new SpecialKeystrokeDesc(Char.ConvertFromUtf32(0x2011)[0], "Nonbreaking Hyphen");
+                keys[3] = new SpecialKeystrokeDesc(Char.ConvertFromUtf32(0xAD)[0], "Optional Hyphen");
                 keys[4] = new SpecialKeystrokeDesc(Char.ConvertFromUtf32(0x2003)[0], "Em Space");
                 keys[5] = new SpecialKeystrokeDesc(Char.ConvertFromUtf32(0x2002)[0], "En Space");
                 keys[6] = new SpecialKeystrokeDesc(Char.ConvertFromUtf32(0x2005)[0], "1/4 Em Space");

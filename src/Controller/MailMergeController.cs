@@ -212,13 +212,13 @@ namespace MonetEngine.Controller
         }
 
         /// <summary>
-        /// The sort happens after the interop has received the list, so the interop sees the
-        /// caller's order and the caller ends up with a sorted list.
+        /// The interop gets a sorted copy of the list; the caller's list keeps its order.
         /// </summary>
         public static void HcsSetRecordsSelect(List<int> recordIdList)
         {
-            MailMergeControllerInterop.HcsSetRecordsSelect(recordIdList);
-            recordIdList.Sort();
+            List<int> sortedList = new List<int>(recordIdList);
+            sortedList.Sort();
+            MailMergeControllerInterop.HcsSetRecordsSelect(sortedList);
         }
 
         public static string HcsReplaceTags(string strIn, int nRecord, bool bRTF)

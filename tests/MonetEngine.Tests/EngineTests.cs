@@ -55,6 +55,8 @@ namespace MonetEngine.Tests
             Assert.Equal(18, keys.Length);
             Assert.Equal('\u2014', keys[0].Keystroke);
             Assert.Equal("Em Dash", keys[0].Name);
+            Assert.Equal('\u2011', keys[2].Keystroke);
+            Assert.Equal('\u00AD', keys[3].Keystroke);
             Assert.Equal('\u201D', keys[17].Keystroke);
             Assert.Equal("Double Closing Quote", keys[17].Name);
             Assert.Equal(18, keys.Select(k => k.Keystroke).Distinct().Count());

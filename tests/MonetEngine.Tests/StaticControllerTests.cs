@@ -181,6 +181,11 @@ namespace MonetEngine.Tests
                 Assert.Empty(MailMergeController.GetFieldNamesFromClipBoard());
 
                 Assert.Equal("Dear Ann,", MailMergeController.ReplaceTag("<<Name>>", "Ann", "Dear <<Name>>,"));
+
+                var selection = new List<int> { 2, 0, 1 };
+                MailMergeController.HcsSetRecordsSelect(selection);
+                Assert.Equal(new[] { 0, 1, 2 }, MailMergeController.HcsGetRecordsSelection());
+                Assert.Equal(new[] { 2, 0, 1 }, selection);
             }
         }
 
