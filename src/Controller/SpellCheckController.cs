@@ -74,9 +74,8 @@ namespace MonetEngine.Controller
                 if (CompleteCheckPromptUI != null)
                     CompleteCheckPromptUI.Prompt();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string msg = ex.Message; msg.Clone(); // Breakpoit Here
             }
         }
     }
