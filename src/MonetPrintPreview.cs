@@ -90,7 +90,7 @@ namespace MonetEngine
         /// </summary>
         private uint ValueFromColor(Color color)
         {
-            return (uint)(color.R) + ((uint)(color.G) << 8) + ((uint)(color.B) << 16);
+            return color.R + ((uint)color.G << 8) + ((uint)color.B << 16);
         }
     }
 

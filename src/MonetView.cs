@@ -1343,7 +1343,7 @@ namespace MonetEngine
         {
             // Packs the colour as 0x00BBGGRR, red in the low byte, for the native background
             // calls. Alpha is dropped. Example: R=0x12, G=0x34, B=0x56 gives 0x563412.
-            return (uint)color.R + ((uint)color.G << 8) + ((uint)color.B << 16);
+            return color.R + ((uint)color.G << 8) + ((uint)color.B << 16);
         }
 
         /// <summary>

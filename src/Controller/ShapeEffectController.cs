@@ -218,12 +218,12 @@ namespace MonetEngine.Controller
                 // MonetView is tested first, so a type that is both would take the RawView path.
                 if (this._theView is MonetView)
                 {
-                    MonetView view = (this._theView as MonetView);
+                    MonetView view = this._theView as MonetView;
                     return view.RawView.ShapeEffectController;
                 }
                 else if (this._theView is MonetPreviewView)
                 {
-                    MonetPreviewView view = (this._theView as MonetPreviewView);
+                    MonetPreviewView view = this._theView as MonetPreviewView;
                     return view.RawPreview.ShapeEffectController;
                 }
                 return null;
