@@ -33,22 +33,22 @@ namespace MonetEngine
         private static MonetDocument OpenDocument(string path, bool bOpenCopy, bool batchMode, bool bCreateA4)
         {
             MonetDocument document = null;
-            MonetDocumentInterop doccInterop = null;
+            MonetDocumentInterop docInterop = null;
             if (bOpenCopy)
-                doccInterop = MonetDocumentInterop.OpenCopyDocument(path);            
+                docInterop = MonetDocumentInterop.OpenCopyDocument(path);            
             else if (bCreateA4)
-                doccInterop = MonetDocumentInterop.OpenDocumentAsA4(path);
+                docInterop = MonetDocumentInterop.OpenDocumentAsA4(path);
             else
-                doccInterop = MonetDocumentInterop.OpenDocument(path);            
+                docInterop = MonetDocumentInterop.OpenDocument(path);            
            
-            if (doccInterop != null)
+            if (docInterop != null)
             {
-                document = new MonetDocument(doccInterop);
+                document = new MonetDocument(docInterop);
                 // Batch mode skips calendar date feeding, so batch-opened calendars keep the dates
                 // their template holds.
                 if (!batchMode)
                 {
-                    CalendarSubType calType = doccInterop.GetCalendarSubType();
+                    CalendarSubType calType = docInterop.GetCalendarSubType();
                     if (calType != CalendarSubType.None)
                     {
                         // With no FeedCalendarDate handler the calendar template is left
@@ -61,7 +61,7 @@ namespace MonetEngine
                             FeedCalendarDate(calType, out startDate, out endDate, out startingDayOfWeek);
                             // Only the dates the handler hands back are applied; the handler must
                             // assign all three out values.
-                            doccInterop.UpdateCalendarTemplate(startDate, endDate, startingDayOfWeek);
+                            docInterop.UpdateCalendarTemplate(startDate, endDate, startingDayOfWeek);
                         }
                     }
                 }
